@@ -41,40 +41,35 @@ namespace SulUtils
             set { mChildPolicy = value; }
         }
 
-        /// <summary>
-        /// This field and the other static backing fields are shared by every instance of the form.
-        /// Opening a second dialog overwrites the values that an earlier one returned through these
-        /// properties.
-        /// </summary>
-        private static List<WebRoomType.RoomTypeFacility> mFacilities;
+        private List<WebRoomType.RoomTypeFacility> mFacilities;
         public List<WebRoomType.RoomTypeFacility> Facilities
         {
             get { return mFacilities; }
             set { mFacilities = value; }
         }
 
-        private static List<WebRoomType.RoomTypeFacility> mSelectedFacilities;
+        private List<WebRoomType.RoomTypeFacility> mSelectedFacilities;
         public List<WebRoomType.RoomTypeFacility> SelectedFacilities
         {
             get { return mSelectedFacilities; }
             set { mSelectedFacilities = value; }
         }
 
-        private static List<WebRoomType.RoomTypeBedSetup> mRoomTypeSetup;
+        private List<WebRoomType.RoomTypeBedSetup> mRoomTypeSetup;
         public List<WebRoomType.RoomTypeBedSetup> RoomTypeSetup
         {
             get { return mRoomTypeSetup; }
             set { mRoomTypeSetup = value; }
         }
 
-        private static bool mSmoking = false;
+        private bool mSmoking = false;
         public bool Smoking
         {
             get { return mSmoking; }
             set { mSmoking = value; }
         }
 
-        private static double mFloorSize = 0.0;
+        private double mFloorSize = 0.0;
         public double FloorSize
         {
             get { return mFloorSize; }
@@ -341,10 +336,8 @@ namespace SulUtils
                             return null;
                         }
 
-                        // Only null is rejected here, so an empty SubRoomNo string is accepted.
-                        // Rows added with Add start with string.Empty and therefore pass this
-                        // check.
-                        if (dataGridViewSetupBeds.Rows[i].Cells[3].Value != null)
+                        if (dataGridViewSetupBeds.Rows[i].Cells[3].Value != null &&
+                            !string.IsNullOrEmpty(dataGridViewSetupBeds.Rows[i].Cells[3].Value.ToString()))
                         {
                             wSetup.SubRoomNo = dataGridViewSetupBeds.Rows[i].Cells[3].Value.ToString();
                         }

@@ -87,6 +87,12 @@ namespace SulUtils
 
         private void getPaymentsToFix()
         {
+            System.Collections.Generic.List<SdlBase.SemperWCF.Structs.PaymentStruct> wRefunds = SdlDB.DBServer.GetRefundsToFix();
+            System.Text.StringBuilder wText = new System.Text.StringBuilder();
+            foreach (SdlBase.SemperWCF.Structs.PaymentStruct wRefund in wRefunds)
+                wText.AppendLine(wRefund.PaymentID + "   " + wRefund.PaymentDate.ToShortDateString() + "   " + wRefund.GuestName + "   " + wRefund.Amount.ToString("0.00"));
+
+            DisplayTextBox.Text = wRefunds.Count > 0 ? wText.ToString() : "There are no refunds to fix.";
         }
 
         private void getPayments()
@@ -95,7 +101,9 @@ namespace SulUtils
 
         private void SaveButton_Click(object sender, System.EventArgs e)
         {
-
+            int wFixed = SdlDB.DBServer.FixRefunds();
+            MessageBox.Show(this, wFixed + " refund(s) fixed.", "Refunds Fix", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            getPaymentsToFix();
         }
 
         /// <summary>

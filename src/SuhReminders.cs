@@ -274,7 +274,9 @@ namespace SulUtils
             this.BirthdayListView.Name = "BirthdayListView";
             this.BirthdayListView.UseCompatibleStateImageBehavior = false;
             this.BirthdayListView.View = System.Windows.Forms.View.Details;
+            this.BirthdayListView.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.BirthdayListView_ColumnClick);
             this.BirthdayListView.SelectedIndexChanged += new System.EventHandler(this.BirthdayListView_SelectedIndexChanged);
+            this.BirthdayListView.DoubleClick += new System.EventHandler(this.BirthdayListView_DoubleClick);
             // 
             // columnHeader1
             // 
@@ -413,7 +415,7 @@ namespace SulUtils
                     anItem.SubItems.Add(anniversary.EmailAddress);
                     anItem.SubItems.Add(anniversary.BlackListed);
 
-                    anItem.SubItems.Add(anniversary.LastVisitDate.ToShortDateString());
+                    anItem.SubItems.Add(((System.Data.SqlTypes.SqlDateTime)anniversary.LastVisitDate == System.Data.SqlTypes.SqlDateTime.MinValue) ? "" : anniversary.LastVisitDate.ToShortDateString());
                     anItem.SubItems.Add(anniversary.Visits.ToString());
                     anItem.Tag = anniversary.ContactID;
 
@@ -446,24 +448,24 @@ namespace SulUtils
         private void BirthdayListView_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e)
         {
             SharedUtils.SulListViewSorterClass.dataType columnDataType = SharedUtils.SulListViewSorterClass.dataType.strCol;
-            if (e.Column == 1 || e.Column == 5)
+            if (e.Column == 2 || e.Column == 6)
                 columnDataType = SharedUtils.SulListViewSorterClass.dataType.intCol;
-            else if (e.Column == 4)
+            else if (e.Column == 1 || e.Column == 5)
                 columnDataType = SharedUtils.SulListViewSorterClass.dataType.dateCol;
 
             SharedUtils.SulListViewSorterClass.SortListView(sender, e.Column, columnDataType);
         }
 
         /// <summary>
-        /// Columns 1 and 5 are sorted as numbers and column 4 as dates. Every other column is
-        /// compared as text.
+        /// Columns 2 and 6 are sorted as numbers and columns 1 and 5 as dates. Every other column
+        /// is compared as text.
         /// </summary>
         private void AnniversaryListView_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e)
         {
             SharedUtils.SulListViewSorterClass.dataType columnDataType = SharedUtils.SulListViewSorterClass.dataType.strCol;
-            if (e.Column == 1 || e.Column == 5)
+            if (e.Column == 2 || e.Column == 6)
                 columnDataType = SharedUtils.SulListViewSorterClass.dataType.intCol;
-            else if (e.Column == 4)
+            else if (e.Column == 1 || e.Column == 5)
                 columnDataType = SharedUtils.SulListViewSorterClass.dataType.dateCol;
 
             SharedUtils.SulListViewSorterClass.SortListView(sender, e.Column, columnDataType);
