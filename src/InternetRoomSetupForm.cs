@@ -114,8 +114,9 @@ namespace SulUtils
             mSmoking = checkBoxSmoking.Checked = mRoomType.Smoking;
 
             textBoxBookLeadTime.Text = mRoomType.BookingLeadTime.ToString();
-            // Shown with two decimals, for example 85 shows as "85.00".
-            textBoxDefaultPrice.Text = mRoomType.DefaultPrice.ToString("0.00");
+            // Shown with two decimals and the "en" culture that Save reads it with, for example 85
+            // shows as "85.00" whatever the machine's regional settings are.
+            textBoxDefaultPrice.Text = mRoomType.DefaultPrice.ToString("0.00", System.Globalization.CultureInfo.GetCultureInfo("en"));
             comboBoxMaxDaysNotice.Text = getMaxDaysNoticeString(mRoomType.MaxDaysNotice);
             textBoxMaxNights.Text = mRoomType.MaxNights.ToString();
             textBoxMinNights.Text = mRoomType.MinNights.ToString();
@@ -401,6 +402,20 @@ namespace SulUtils
                 return;
             }
 
+            // The number boxes are checked before any value is changed as well. An empty box
+            // counts as 0, and the price is read as it is below.
+            int wNumber;
+            decimal wPrice;
+            foreach (TextBox wBox in new[] { textBoxBookLeadTime, textBoxDefaultPrice, textBoxMaxNights, textBoxMinNights, textBoxTurnoverDays })
+            {
+                if (!string.IsNullOrEmpty(wBox.Text) && !(wBox == textBoxDefaultPrice
+                    ? decimal.TryParse(wBox.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.GetCultureInfo("en"), out wPrice)
+                    : int.TryParse(wBox.Text, out wNumber)))
+                {
+                    MessageBox.Show("Enter a valid value for room " + wBox.Name.Replace("textBox", string.Empty), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
 
             // Get selected room type setups
             string errorMessage = string.Empty;
@@ -421,8 +436,8 @@ namespace SulUtils
 
             mSmoking = checkBoxSmoking.Checked;
 
-            // An empty box becomes 0, but non-numeric text makes Convert.ToInt32 throw a
-            // FormatException. The same applies to the night and turnover fields below.
+            // An empty box becomes 0; any other text was checked above. The same applies to the
+            // night and turnover fields below.
             BookingLeadTime = string.IsNullOrEmpty(textBoxBookLeadTime.Text) ? 0 : Convert.ToInt32(textBoxBookLeadTime.Text);
             // Parsed with the "en" culture, so '.' is the decimal separator whatever the machine's
             // regional settings are. Example: "85.50" gives 85.50.

@@ -45,11 +45,11 @@ namespace SulUtils
         private System.ComponentModel.Container components = null;
 
         /// <summary>
-        /// Read once when the form is built, before the constructor body runs. The greeting texts
-        /// used by the e-mail and SMS buttons come from this snapshot for as long as the form stays
-        /// open.
+        /// Read once when the form is built, before the constructor body runs, and only while a
+        /// database is active. The greeting texts used by the e-mail and SMS buttons come from this
+        /// snapshot for as long as the form stays open.
         /// </summary>
-        private SdlBase.SemperWCF.SdlVenueInfo mActiveVenue = SdlDB.DBServer.GetActiveVenue();
+        private SdlBase.SemperWCF.SdlVenueInfo mActiveVenue = SdlDB.Active ? SdlDB.DBServer.GetActiveVenue() : null;
 
         public SuhReminders()
         {
@@ -573,7 +573,7 @@ namespace SulUtils
 
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                string mailTo = "mailto:" + strTo.Trim() + "?subject=" + subject + "&body=" + message;
+                string mailTo = "mailto:" + strTo.Trim() + "?subject=" + Uri.EscapeDataString(subject ?? string.Empty) + "&body=" + Uri.EscapeDataString(message);
 
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
                 process.StartInfo.FileName = mailTo;

@@ -61,6 +61,14 @@ namespace SulUtils.Tests
         }
 
         [Fact]
+        public void WithoutADatabase_TheFormIsBuiltEmpty()
+        {
+            SdlDB.Connect(null, 0);
+
+            Assert.Empty(Get<ListView>(new SuhReminders(), "BirthdayListView").Items);
+        }
+
+        [Fact]
         public void AUserWithTheRight_SeesTheLists_AndCloseClosesThem()
         {
             SuhReminders wForm = null;

@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SdlBase;
 using Xunit;
@@ -148,6 +150,13 @@ namespace SulUtils.Tests
             setText(wForm, "textBoxSize", "large");
             Assert.Equal("Enter a valid value for room FloorSize", Modal(() => Click(wForm, "buttonSave")).Single().Split('\n')[1]);
             setText(wForm, "textBoxSize", "42.5");
+            foreach (string wBox in new[] { "textBoxBookLeadTime", "textBoxDefaultPrice" })
+            {
+                string wShown = text(wForm, wBox);
+                setText(wForm, wBox, "two");
+                Assert.Equal("Enter a valid value for room " + wBox.Substring(7), Modal(() => Click(wForm, "buttonSave")).Single().Split('\n')[1]);
+                setText(wForm, wBox, wShown);
+            }
 
             Click(wForm, "buttonAddBedSetup");
             DataGridViewRow wRow = grid(wForm).Rows[2];
@@ -167,6 +176,24 @@ namespace SulUtils.Tests
                 Assert.NotEqual(DialogResult.OK, wForm.DialogResult);
             }
             wForm.Close();
+        }
+
+        [Fact]
+        public void Save_WhereTheDecimalSeparatorIsAComma_KeepsTheShownPrice()
+        {
+            Connect();
+            CultureInfo wCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                InternetRoomSetupForm wForm = open(10);
+                Click(wForm, "buttonSave");
+                Assert.Equal(185m, wForm.DefaultPrice);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = wCulture;
+            }
         }
 
         [Fact]
