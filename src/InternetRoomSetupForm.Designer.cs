@@ -36,7 +36,7 @@ namespace SulUtils
             this.textBoxMinNights = new System.Windows.Forms.TextBox();
             this.textBoxDefaultPrice = new System.Windows.Forms.TextBox();
             this.labelMaxNights = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
+            this.labelDefaultPrice = new System.Windows.Forms.Label();
             this.textBoxMaxNights = new System.Windows.Forms.TextBox();
             this.labelAllowRTBMaxNights = new System.Windows.Forms.Label();
             this.labelBookLeadTime = new System.Windows.Forms.Label();
@@ -112,7 +112,7 @@ namespace SulUtils
             this.groupBoxrateRules.Controls.Add(this.textBoxMinNights);
             this.groupBoxrateRules.Controls.Add(this.textBoxDefaultPrice);
             this.groupBoxrateRules.Controls.Add(this.labelMaxNights);
-            this.groupBoxrateRules.Controls.Add(this.label5);
+            this.groupBoxrateRules.Controls.Add(this.labelDefaultPrice);
             this.groupBoxrateRules.Controls.Add(this.textBoxMaxNights);
             this.groupBoxrateRules.Controls.Add(this.labelAllowRTBMaxNights);
             this.groupBoxrateRules.Controls.Add(this.labelBookLeadTime);
@@ -201,17 +201,17 @@ namespace SulUtils
             this.labelMaxNights.Text = "Max nights:";
             this.labelMaxNights.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label5
+            // labelDefaultPrice
             // 
-            this.label5.AutoSize = true;
-            this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.label5.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.label5.Location = new System.Drawing.Point(158, 48);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(70, 13);
-            this.label5.TabIndex = 213;
-            this.label5.Text = "Default price:";
-            this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.labelDefaultPrice.AutoSize = true;
+            this.labelDefaultPrice.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.labelDefaultPrice.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelDefaultPrice.Location = new System.Drawing.Point(158, 48);
+            this.labelDefaultPrice.Name = "labelDefaultPrice";
+            this.labelDefaultPrice.Size = new System.Drawing.Size(70, 13);
+            this.labelDefaultPrice.TabIndex = 213;
+            this.labelDefaultPrice.Text = "Default price:";
+            this.labelDefaultPrice.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // textBoxMaxNights
             // 
@@ -614,7 +614,7 @@ namespace SulUtils
         private System.Windows.Forms.DataGridViewComboBoxColumn SubRoomType;
         private System.Windows.Forms.DataGridViewComboBoxColumn PrivateBathroom;
         private System.Windows.Forms.TextBox textBoxDefaultPrice;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label labelDefaultPrice;
         private System.Windows.Forms.Label labelAllowRTBMaxNights;
         private System.Windows.Forms.TextBox textBoxTurnoverDays;
         private System.Windows.Forms.Label labelTurnoverDays;
