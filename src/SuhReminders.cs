@@ -367,7 +367,7 @@ namespace SulUtils
 
                     // A last visit equal to SqlDateTime.MinValue (1 January 1753) counts as no
                     // visit and shows as a blank cell.
-                    anItem.SubItems.Add(((System.Data.SqlTypes.SqlDateTime)birthday.LastVisitDate == System.Data.SqlTypes.SqlDateTime.MinValue) ? "" : birthday.LastVisitDate.ToShortDateString());
+                    anItem.SubItems.Add((birthday.LastVisitDate == System.Data.SqlTypes.SqlDateTime.MinValue) ? "" : birthday.LastVisitDate.ToShortDateString());
                     anItem.SubItems.Add(birthday.Visits.ToString());
                     // The Tag holds the contact ID. Every open, e-mail and SMS handler casts it
                     // back with (int), so it must stay an int.
@@ -415,7 +415,7 @@ namespace SulUtils
                     anItem.SubItems.Add(anniversary.EmailAddress);
                     anItem.SubItems.Add(anniversary.BlackListed);
 
-                    anItem.SubItems.Add(((System.Data.SqlTypes.SqlDateTime)anniversary.LastVisitDate == System.Data.SqlTypes.SqlDateTime.MinValue) ? "" : anniversary.LastVisitDate.ToShortDateString());
+                    anItem.SubItems.Add((anniversary.LastVisitDate == System.Data.SqlTypes.SqlDateTime.MinValue) ? "" : anniversary.LastVisitDate.ToShortDateString());
                     anItem.SubItems.Add(anniversary.Visits.ToString());
                     anItem.Tag = anniversary.ContactID;
 
