@@ -217,7 +217,7 @@ namespace SulUtils
             resources.ApplyResources(this.DateTimePickerStartDate, "DateTimePickerStartDate");
             this.DateTimePickerStartDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.DateTimePickerStartDate.Name = "DateTimePickerStartDate";
-            this.DateTimePickerStartDate.ValueChanged += new System.EventHandler(this.SelectedDateTimePicker_ValueChanged);
+            this.DateTimePickerStartDate.ValueChanged += new System.EventHandler(this.DateTimePickerStartDate_ValueChanged);
             // 
             // label3
             // 
@@ -601,7 +601,7 @@ namespace SulUtils
         /// raises the end picker's ValueChanged, which reloads both lists before this handler
         /// reloads them again.
         /// </summary>
-        private void SelectedDateTimePicker_ValueChanged(object sender, EventArgs e)
+        private void DateTimePickerStartDate_ValueChanged(object sender, EventArgs e)
         {
             if (DateTimePickerStartDate.Value > DateTimePickerEndDate.Value)
                 DateTimePickerEndDate.Value = DateTimePickerStartDate.Value;
